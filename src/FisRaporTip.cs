@@ -152,14 +152,17 @@ namespace RalreMex.Forms.Receipt
                     raporD.CreateDocument();
                     raporD.ShowRibbonPreview();
                 }
-                // The button is restored only after the chosen preview has been shown.
-                btnRapor.Enabled = true;
-                btnRapor.Text = "Rapor";
             }
             catch (Exception exs)
             {
                 Logger.AddLog(exs);
                 logop.DataErors(exs.Message + "\n" + exs.StackTrace, "backgroundWorkerLoad_RunWorkerCompleted", "object", Name);
+            }
+            finally
+            {
+                // The button is restored after the chosen preview, or after a failed load.
+                btnRapor.Enabled = true;
+                btnRapor.Text = "Rapor";
             }
         }
     }

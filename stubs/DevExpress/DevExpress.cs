@@ -115,11 +115,9 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public class ComboBoxEdit : ComboBox, ISupportInitialize
     {
-        private object editValue;
-
         public ComboBoxEdit Properties => this;
         public List<EditorButton> Buttons { get; } = new List<EditorButton>();
-        public object EditValue { get => SelectedItem; set => SelectedItem = editValue = value; }
+        public object EditValue { get; set; }
 
         public TextEditStyles TextEditStyle
         {
@@ -132,7 +130,7 @@ namespace DevExpress.XtraEditors
 
         public void EndInit()
         {
-            SelectedItem = editValue;
+            SelectedItem = EditValue;
         }
     }
 

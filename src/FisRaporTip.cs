@@ -99,6 +99,7 @@ namespace RalreMex.Forms.Receipt
             {
                 Logger.AddLog(exs);
                 logop.DataErors(exs.Message + "\n" + exs.StackTrace, "backgroundWorkerLoad_DoWork", "object", Name);
+                fisler = null;
             }
         }
 
@@ -106,6 +107,10 @@ namespace RalreMex.Forms.Receipt
         {
             try
             {
+                // A failed load leaves no list, and no report is shown.
+                if (fisler == null)
+                    return;
+
                 // EditValue is an int only when a spec has been picked. With nothing picked, all
                 // loaded lines are kept. The filter runs here on the UI thread, after the load
                 // finishes.

@@ -93,10 +93,14 @@ namespace RalreMex.Tests
         public void Unreachable_database_is_logged_and_dialog_stays_open()
         {
             var saved = garleniaRepository.ConnectionString;
+            var earlier = Open();
+            Rapor(earlier, 1, "DolumSonkontrol");
+            Application.OpenForms["DolumSonkontrol"].Close();
             garleniaRepository.ConnectionString = "Host=localhost;Port=1;Database=garlenia";
             try
             {
                 File.Delete(Logger.FileName);
+                Assert.Null(Rapor(earlier, 1, "DolumSonkontrol"));
                 var f = Open();
                 Assert.Null(Rapor(f, 1, "DolumSonkontrol"));
                 Assert.True(f.Visible);
